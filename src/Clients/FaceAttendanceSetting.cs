@@ -1,0 +1,8 @@
+using System;
+using Volo.Abp.Domain.Entities;
+
+namespace Zalvotia.Ics.Face.Clients;
+
+public class FaceAttendanceSetting : Entity<Guid>
+{
+}

@@ -1,0 +1,8 @@
+using System;
+using Volo.Abp.Domain.Repositories;
+
+namespace Zalvotia.Ics.Face.Clients;
+
+public interface IFaceAttendanceSettingRepository : IRepository<FaceAttendanceSetting, Guid>
+{
+}

@@ -1,0 +1,13 @@
+// Stand-in for IEfCoreDbContext of Volo.Abp.EntityFrameworkCore, which is not served here.
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore;
+
+namespace Volo.Abp.EntityFrameworkCore;
+
+public interface IEfCoreDbContext
+{
+    DbSet<TEntity> Set<TEntity>() where TEntity : class;
+
+    Task<int> SaveChangesAsync(CancellationToken cancellationToken = default);
+}
