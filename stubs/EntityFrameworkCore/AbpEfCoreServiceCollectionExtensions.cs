@@ -25,7 +25,7 @@ public static class AbpEfCoreServiceCollectionExtensions
                 configuration.GetConnectionString(name) ?? configuration.GetConnectionString("Default"));
             return builder.Options;
         });
-        optionsBuilder(new AbpDbContextRegistrationOptions(services));
+        optionsBuilder(new AbpDbContextRegistrationOptions());
         return services;
     }
 }
