@@ -21,7 +21,7 @@ namespace Zalvotia.Ics.Face.Authorizations
 
         public virtual async Task<FaceEmployeeAuthorization> GetAsync(Guid clientId, Guid employeeId)
         {
-            var queryable = (await GetQueryableAsync()).Where(_ => _.ClientId == clientId && _.EmployeeId == employeeId);
+            var queryable = (await GetQueryableAsync()).Where(x => x.ClientId == clientId && x.EmployeeId == employeeId);
             // Returns null when no authorization matches; if several match, which one is returned
             // is not fixed because no ordering is applied.
             return await AsyncExecuter.FirstOrDefaultAsync(queryable);
